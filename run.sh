@@ -1,0 +1,39 @@
+#!/usr/bin/env bash
+# bash run.sh start: builds and serves the site on http://127.0.0.1:8080/ until stopped.
+# bash run.sh test: builds, serves the site in the background, runs the tests, stops what it started.
+set -e
+cd "$(dirname "$0")"
+root=$(pwd)
+run="$root/.run"
+mkdir -p "$run/nginx"
+dotnet build src/Capatilityweek.csproj -nologo -v q
+cat > "$run/nginx/nginx.conf" <<CONF
+daemon off;
+pid $run/nginx/nginx.pid;
+error_log $run/nginx/error.log;
+events {}
+http {
+    access_log off;
+    client_body_temp_path $run/nginx;
+    server {
+        listen 127.0.0.1:8080;
+        location / {
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param PATH_INFO "";
+            fastcgi_param SCRIPT_FILENAME $root/src\$fastcgi_script_name;
+            fastcgi_pass 127.0.0.1:9000;
+        }
+    }
+}
+CONF
+trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
+trap 'exit 1' INT TERM
+fastcgi-mono-server4 /applications=/:"$root/src/" /socket=tcp:127.0.0.1:9000 > "$run/fastcgi.log" 2>&1 &
+nginx -c "$run/nginx/nginx.conf" -p "$run/nginx" &
+until curl -s -o /dev/null http://127.0.0.1:8080/; do sleep 1; done
+if [ "$1" = test ]; then
+    dotnet test tests
+else
+    echo "Site on http://127.0.0.1:8080/"
+    wait
+fi
