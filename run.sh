@@ -30,7 +30,9 @@ trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 trap 'exit 1' INT TERM
 fastcgi-mono-server4 /applications=/:"$root/src/" /socket=tcp:127.0.0.1:9000 > "$run/fastcgi.log" 2>&1 &
 nginx -c "$run/nginx/nginx.conf" -p "$run/nginx" &
-until curl -s -o /dev/null http://127.0.0.1:8080/; do sleep 1; done
+export DATA_DIR="$run/data"
+dotnet run --project stubs/SqlServer -- "$DATA_DIR" &
+until curl -s -o /dev/null http://127.0.0.1:8080/ && (: > /dev/tcp/127.0.0.1/1433) 2>/dev/null; do sleep 1; done
 if [ "$1" = test ]; then
     dotnet test tests
 else

@@ -9,8 +9,11 @@ namespace Capatilityweek
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            Principal.Visible = false;
-            panelExito.Visible = false;
+            if (!IsPostBack)
+            {
+                Principal.Visible = false;
+                panelExito.Visible = false;
+            }
         }
 
         protected void txtSave_Click(object sender, EventArgs e)

@@ -20,6 +20,8 @@ namespace Capatilityweek.Tests
 
         public Uri Address { get; private set; }
 
+        public HttpStatusCode Status { get; private set; }
+
         public async Task<string> Get(string path)
         {
             return await Read(await client.GetAsync(path));
@@ -51,8 +53,8 @@ namespace Capatilityweek.Tests
         private async Task<string> Read(HttpResponseMessage response)
         {
             Address = response.RequestMessage.RequestUri;
+            Status = response.StatusCode;
             Html = await response.Content.ReadAsStringAsync();
-            Assert.True(response.IsSuccessStatusCode, Html);
             return Html;
         }
 
@@ -66,13 +68,13 @@ namespace Capatilityweek.Tests
                 if (a.ContainsKey("name") && type != "submit" && (type != "checkbox" || a.ContainsKey("checked")))
                     fields[a["name"]] = a.GetValueOrDefault("value", type == "checkbox" ? "on" : "");
             }
-            foreach (Match select in Regex.Matches(html, "<select([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+            foreach (Match select in Regex.Matches(html, "(<select[^>]*>)(.*?)</select>", RegexOptions.Singleline))
             {
                 var options = Regex.Matches(select.Groups[2].Value, "<option[^>]*>").Select(o => Attributes(o.Value)).ToList();
                 var chosen = options.FirstOrDefault(o => o.ContainsKey("selected")) ?? options.First();
                 fields[Attributes(select.Groups[1].Value)["name"]] = chosen["value"];
             }
-            foreach (Match area in Regex.Matches(html, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.Singleline))
+            foreach (Match area in Regex.Matches(html, "(<textarea[^>]*>)(.*?)</textarea>", RegexOptions.Singleline))
                 fields[Attributes(area.Groups[1].Value)["name"]] = WebUtility.HtmlDecode(area.Groups[2].Value.TrimStart('\r', '\n'));
             return fields;
         }

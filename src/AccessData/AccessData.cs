@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
@@ -14,7 +15,7 @@ namespace Capatilityweek.AccessData
             bool res = true;
             try
             {
-                using (SqlConnection connect = new SqlConnection("Data Source=203.0.113.10;Initial Catalog=DataRegister;User ID=<DB_USER>;Password=<DB_PASSWORD>"))
+                using (SqlConnection connect = new SqlConnection(ConfigurationManager.ConnectionStrings["DataRegister"].ConnectionString))
                 {
                     using (SqlCommand cmd = new SqlCommand("stp_insert_Register", connect))
                     {

@@ -27,16 +27,10 @@ namespace AjaxControlToolkit
         {
             base.OnPreRender(e);
             WebControl popup = (WebControl)NamingContainer.FindControl(PopupControlID);
-            if (shown)
-            {
-                popup.Style[HtmlTextWriterStyle.Position] = "fixed";
-                popup.Style[HtmlTextWriterStyle.Top] = "30%";
-                popup.Style[HtmlTextWriterStyle.Left] = "30%";
-            }
-            else
-            {
-                popup.Style[HtmlTextWriterStyle.Display] = "none";
-            }
+            popup.Style[HtmlTextWriterStyle.Position] = "fixed";
+            popup.Style[HtmlTextWriterStyle.Top] = "30%";
+            popup.Style[HtmlTextWriterStyle.Left] = "30%";
+            popup.Style[HtmlTextWriterStyle.Display] = shown ? "block" : "none";
         }
 
         protected override void Render(HtmlTextWriter writer)
