@@ -7,6 +7,7 @@ root=$(pwd)
 run="$root/.run"
 mkdir -p "$run/nginx"
 dotnet build src/Capatilityweek.csproj -nologo -v q
+[ -f src/App_Data/aspnetdb.sqlite ] || sqlite3 src/App_Data/aspnetdb.sqlite < src/App_Data/aspnetdb.sql
 cat > "$run/nginx/nginx.conf" <<CONF
 daemon off;
 pid $run/nginx/nginx.pid;

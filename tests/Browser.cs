@@ -33,11 +33,18 @@ namespace Capatilityweek.Tests
             var fields = FormFields(Html);
             foreach (var (name, value) in values)
             {
-                if (value == null) fields.Remove(name); else fields[name] = value;
+                fields[FullName(name)] = value;
             }
-            fields[button] = "x";
+            fields[FullName(button)] = "x";
             string action = WebUtility.HtmlDecode(Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
             return await Read(await client.PostAsync(new Uri(Address, action), new FormUrlEncodedContent(fields)));
+        }
+
+        // A control's posted name ends with its ID: ctl00$MainContent$LoginUser$UserName for UserName.
+        private string FullName(string id)
+        {
+            var name = Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"");
+            return name.Success ? name.Groups[1].Value : id;
         }
 
         public bool Has(string name)
