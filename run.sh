@@ -7,6 +7,13 @@ root=$(pwd)
 run="$root/.run"
 mkdir -p "$run/nginx"
 dotnet build src/Capatilityweek.csproj -nologo -v q
+if [ ! -f "$run/tls/localhost.crt" ]; then
+    mkdir -p "$run/tls"
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext subjectAltName=DNS:localhost \
+        -keyout "$run/tls/localhost.key" -out "$run/tls/localhost.crt" 2> /dev/null
+fi
+trusted=/usr/local/share/ca-certificates/capatilityweek-localhost.crt
+cmp -s "$run/tls/localhost.crt" "$trusted" || { cp "$run/tls/localhost.crt" "$trusted"; update-ca-certificates > /dev/null; }
 [ -f src/App_Data/aspnetdb.sqlite ] || sqlite3 src/App_Data/aspnetdb.sqlite < src/App_Data/aspnetdb.sql
 cat > "$run/nginx/nginx.conf" <<CONF
 daemon off;
@@ -33,7 +40,9 @@ fastcgi-mono-server4 /applications=/:"$root/src/" /socket=tcp:127.0.0.1:9000 > "
 nginx -c "$run/nginx/nginx.conf" -p "$run/nginx" &
 export DATA_DIR="$run/data"
 dotnet run --project stubs/SqlServer -- "$DATA_DIR" &
-until curl -s -o /dev/null http://127.0.0.1:8080/ && (: > /dev/tcp/127.0.0.1/1433) 2>/dev/null; do sleep 1; done
+export MAIL_DIR="$run/mail"
+node stubs/smtp/server.js "$MAIL_DIR" "$run/tls/localhost.key" "$run/tls/localhost.crt" &
+until curl -s -o /dev/null http://127.0.0.1:8080/ && (: > /dev/tcp/127.0.0.1/1433) 2>/dev/null && (: > /dev/tcp/127.0.0.1/25) 2>/dev/null; do sleep 1; done
 if [ "$1" = test ]; then
     dotnet test tests
 else

@@ -16,7 +16,6 @@ namespace Capatilityweek
             SmtpClient smtpClient = new SmtpClient();
             smtpClient.Port = 25;
             smtpClient.Timeout = 50;
-            smtpClient.Host = "smtp.secureserver.net";
             smtpClient.EnableSsl = true;
             smtpClient.Credentials = new NetworkCredential() { UserName = "<SMTP_USER>", Password = "<SMTP_PASSWORD>" };
 

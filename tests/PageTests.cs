@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Capatilityweek.Tests
@@ -26,6 +29,21 @@ namespace Capatilityweek.Tests
             Assert.Contains("<h2>About</h2>", browser.Html);
             Assert.Matches("href=\"[^\"]*Account/Login.aspx\">Log In</a>", browser.Html);
             Assert.Matches("href=\"[^\"]*About.aspx\"", browser.Html);
+        }
+
+        [Fact]
+        public async Task ContactMessageArrivesAsMail()
+        {
+            string message = "Hello " + Guid.NewGuid().ToString("N");
+            var browser = new Browser();
+            await browser.Get("/Mail.aspx");
+            await browser.Click("Button1", ("txtNombre", "Ann"), ("txtCorreo", "ann@mail.example"), ("txtMensaje", message));
+
+            string mail = Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("MAIL_DIR"))
+                .Select(File.ReadAllText).Where(m => m.Contains(message)));
+            Assert.Matches("(?m)^To: recipient@mail.example\\r?$", mail);
+            Assert.Matches("(?m)^Subject: .*de:ann@mail.example\\r?$", mail);
+            Assert.EndsWith("\r\n\r\n" + message + "\r\n", mail);
         }
     }
 }
