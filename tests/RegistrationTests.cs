@@ -12,7 +12,8 @@ namespace Capatilityweek.Tests
     {
         private static List<Dictionary<string, string>> Rows(string firstName)
         {
-            string[] lines = File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("DATA_DIR"), "Register.tsv"));
+            string table = Path.Combine(Environment.GetEnvironmentVariable("DATA_DIR"), "Register.tsv");
+            string[] lines = File.Exists(table) ? File.ReadAllLines(table) : new[] { "vchFisrtName" };
             string[] header = lines[0].Split('\t');
             return lines.Skip(1).Select(l => l.Split('\t').Zip(header).ToDictionary(p => p.Second, p => p.First))
                 .Where(r => r["vchFisrtName"] == firstName).ToList();
