@@ -13,7 +13,8 @@ if [ ! -f "$run/tls/localhost.crt" ]; then
         -keyout "$run/tls/localhost.key" -out "$run/tls/localhost.crt" 2> /dev/null
 fi
 trusted=/usr/local/share/ca-certificates/capatilityweek-localhost.crt
-cmp -s "$run/tls/localhost.crt" "$trusted" || { cp "$run/tls/localhost.crt" "$trusted"; update-ca-certificates > /dev/null; }
+# cert-sync, run once more after the update, drops from Mono's store the certificate that this one replaces.
+cmp -s "$run/tls/localhost.crt" "$trusted" || { cp "$run/tls/localhost.crt" "$trusted"; update-ca-certificates > /dev/null; cert-sync /etc/ssl/certs/ca-certificates.crt > /dev/null; }
 [ -f src/App_Data/aspnetdb.sqlite ] || sqlite3 src/App_Data/aspnetdb.sqlite < src/App_Data/aspnetdb.sql
 cat > "$run/nginx/nginx.conf" <<CONF
 daemon off;
