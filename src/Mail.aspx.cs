@@ -15,7 +15,7 @@ namespace Capatilityweek
         {
             SmtpClient smtpClient = new SmtpClient();
             smtpClient.Port = 25;
-            smtpClient.Timeout = 50;
+            smtpClient.Timeout = 50000;
             smtpClient.EnableSsl = true;
             smtpClient.Credentials = new NetworkCredential() { UserName = "<SMTP_USER>", Password = "<SMTP_PASSWORD>" };
 
