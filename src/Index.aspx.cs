@@ -35,18 +35,25 @@ namespace Capatilityweek
             oRegisterEntities.vchAirline = txtAirlineArrival.Text == "" ? "" : txtAirlineArrival.Text;
             oRegisterEntities.vchFligthNoArrival = txtFlightArrival.Text == "" ? "" : txtFlightArrival.Text;
             oRegisterEntities.vchOriginArrival = txtOrigenArrival.Text == "" ? "" : txtOrigenArrival.Text;
-            oRegisterEntities.datDateArrival = txtDateArrival.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateArrival.Text);
-            oRegisterEntities.vchTimeArrival = txtTimeArrivalH.Text == "" ? "" : txtTimeArrivalH.Text;
-            oRegisterEntities.vchDestinationArrival = txtDestinationArrival.Text == "" ? "" : txtDestinationArrival.Text;
-            oRegisterEntities.datDateDepature = txtDateDepature.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateDepature.Text);
-            oRegisterEntities.vchAirlineDepature = txtAirlineDepature.Text == "" ? "" : txtAirlineDepature.Text;
-            oRegisterEntities.vchOriginDepature = txtOriginDepature.Text == "" ? "" : txtOriginDepature.Text;
-            oRegisterEntities.vchTimeDepature = txtTimeDepatureH.Text == "" ? "" : txtTimeDepatureH.Text;
-            oRegisterEntities.vchFilgthNoDepature = txtFligthDepature.Text == "" ? "" : txtFligthDepature.Text;
-            oRegisterEntities.vchDestinationDepature = txtDestinationDepature.Text == "" ? "" : txtDestinationDepature.Text;
-            oRegisterEntities.vchRoomPreference = ddlRoomPrefe.SelectedValue;
-            oRegisterEntities.datCheckInDate = txtDateCheckIn.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateCheckIn.Text);
-            oRegisterEntities.datCheckOutDate = txtCheckOutDate.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtCheckOutDate.Text);
+            try
+            {
+                oRegisterEntities.datDateArrival = txtDateArrival.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateArrival.Text);
+                oRegisterEntities.vchTimeArrival = txtTimeArrivalH.Text == "" ? "" : txtTimeArrivalH.Text;
+                oRegisterEntities.vchDestinationArrival = txtDestinationArrival.Text == "" ? "" : txtDestinationArrival.Text;
+                oRegisterEntities.datDateDepature = txtDateDepature.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateDepature.Text);
+                oRegisterEntities.vchAirlineDepature = txtAirlineDepature.Text == "" ? "" : txtAirlineDepature.Text;
+                oRegisterEntities.vchOriginDepature = txtOriginDepature.Text == "" ? "" : txtOriginDepature.Text;
+                oRegisterEntities.vchTimeDepature = txtTimeDepatureH.Text == "" ? "" : txtTimeDepatureH.Text;
+                oRegisterEntities.vchFilgthNoDepature = txtFligthDepature.Text == "" ? "" : txtFligthDepature.Text;
+                oRegisterEntities.vchDestinationDepature = txtDestinationDepature.Text == "" ? "" : txtDestinationDepature.Text;
+                oRegisterEntities.vchRoomPreference = ddlRoomPrefe.SelectedValue;
+                oRegisterEntities.datCheckInDate = txtDateCheckIn.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateCheckIn.Text);
+                oRegisterEntities.datCheckOutDate = txtCheckOutDate.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtCheckOutDate.Text);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
 
             #region "Invocando Método insert data register"
             AccessData.AccessData oAccessData = new Capatilityweek.AccessData.AccessData();

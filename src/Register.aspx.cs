@@ -42,21 +42,28 @@ namespace Capatilityweek
             entrada.vchAirline = txtAirlineArrival.Text == "" ? "" : txtAirlineArrival.Text;
             entrada.vchFligthNoArrival = txtFlightArrival.Text == "" ? "" : txtFlightArrival.Text;
             entrada.vchOriginArrival = txtOrigenArrival.Text == "" ? "" : txtOrigenArrival.Text;
-            // An empty date box is stored as 01/01/1900 rather than left unset; non-empty text
-            // that Convert.ToDateTime cannot parse throws and nothing is saved. The same rule
-            // applies to the other three dates.
-            entrada.datDateArrival = txtDateArrival.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateArrival.Text);
-            entrada.vchTimeArrival = txtTimeArrivalH.Text == "" ? "" : txtTimeArrivalH.Text;
-            entrada.vchDestinationArrival = txtDestinationArrival.Text == "" ? "" : txtDestinationArrival.Text;
-            entrada.datDateDepature = txtDateDepature.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateDepature.Text);
-            entrada.vchAirlineDepature = txtAirlineDepature.Text == "" ? "" : txtAirlineDepature.Text;
-            entrada.vchOriginDepature = txtOriginDepature.Text == "" ? "" : txtOriginDepature.Text;
-            entrada.vchTimeDepature = txtTimeDepatureH.Text == "" ? "" : txtTimeDepatureH.Text;
-            entrada.vchFilgthNoDepature = txtFligthDepature.Text == "" ? "" : txtFligthDepature.Text;
-            entrada.vchDestinationDepature = txtDestinationDepature.Text == "" ? "" : txtDestinationDepature.Text;
-            entrada.vchRoomPreference = ddlRoomPrefe.SelectedValue;
-            entrada.datCheckInDate = txtDateCheckIn.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateCheckIn.Text);
-            entrada.datCheckOutDate = txtCheckOutDate.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtCheckOutDate.Text);
+            try
+            {
+                // An empty date box is stored as 01/01/1900 rather than left unset; non-empty text
+                // that Convert.ToDateTime cannot parse saves nothing and leaves the form as typed. The
+                // same rule applies to the other three dates.
+                entrada.datDateArrival = txtDateArrival.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateArrival.Text);
+                entrada.vchTimeArrival = txtTimeArrivalH.Text == "" ? "" : txtTimeArrivalH.Text;
+                entrada.vchDestinationArrival = txtDestinationArrival.Text == "" ? "" : txtDestinationArrival.Text;
+                entrada.datDateDepature = txtDateDepature.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateDepature.Text);
+                entrada.vchAirlineDepature = txtAirlineDepature.Text == "" ? "" : txtAirlineDepature.Text;
+                entrada.vchOriginDepature = txtOriginDepature.Text == "" ? "" : txtOriginDepature.Text;
+                entrada.vchTimeDepature = txtTimeDepatureH.Text == "" ? "" : txtTimeDepatureH.Text;
+                entrada.vchFilgthNoDepature = txtFligthDepature.Text == "" ? "" : txtFligthDepature.Text;
+                entrada.vchDestinationDepature = txtDestinationDepature.Text == "" ? "" : txtDestinationDepature.Text;
+                entrada.vchRoomPreference = ddlRoomPrefe.SelectedValue;
+                entrada.datCheckInDate = txtDateCheckIn.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtDateCheckIn.Text);
+                entrada.datCheckOutDate = txtCheckOutDate.Text == "" ? Convert.ToDateTime("01/01/1900") : Convert.ToDateTime(txtCheckOutDate.Text);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
 
             AccessData.AccessData oFunction = new AccessData.AccessData();
 

@@ -53,14 +53,22 @@ namespace Capatilityweek.Tests
         }
 
         [Fact]
-        public async Task DateThatCannotBeParsedSavesNothing()
+        public async Task DateThatCannotBeParsedSavesNothingAndKeepsTheForm()
         {
             string name = Guid.NewGuid().ToString("N");
-            var browser = new Browser();
-            await browser.Get("/Register.aspx");
-            await browser.Click("txtSave", ("txtFistName", name), ("txtDateCheckIn", "soon"));
-            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, browser.Status);
+            var register = new Browser();
+            await register.Get("/Register.aspx");
+            await register.Click("txtSave", ("txtFistName", name), ("txtDateCheckIn", "soon"));
+            var index = await IndexForm();
+            await index.Click("txtSave", ("txtFistName", name), ("txtDateArrival", "31/31/2026"));
+
             Assert.Empty(Rows(name));
+            foreach (var browser in new[] { register, index })
+            {
+                Assert.Equal(System.Net.HttpStatusCode.OK, browser.Status);
+                Assert.Equal(name, browser.Value("txtFistName"));
+                Assert.False(PopupShown(browser));
+            }
         }
 
         [Fact]
