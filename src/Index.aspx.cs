@@ -18,6 +18,7 @@ namespace Capatilityweek
 
         protected void txtSave_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             AccessData.RegisterEntities oRegisterEntities = new Capatilityweek.AccessData.RegisterEntities();
             oRegisterEntities.bitAttending = chkAttending.Checked;
             oRegisterEntities.vchType = ddlType.SelectedValue;

@@ -45,6 +45,7 @@ namespace Capatilityweek
             finally
             {
                 if (message != null) message.Dispose();
+                smtpClient.Dispose();
             }
         }
 

@@ -14,12 +14,13 @@ namespace Capatilityweek
         }
 
         /// <summary>
-        /// Copies every form field into one RegisterEntities row and saves it through AccessData;
-        /// the confirmation popup appears only when Set_Register returns true, and on false nothing
-        /// is shown.
+        /// Once the page's validators pass, copies every form field into one RegisterEntities row
+        /// and saves it through AccessData; the confirmation popup appears only when Set_Register
+        /// returns true, and on false nothing is shown.
         /// </summary>
         protected void txtSave_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             RegisterEntities entrada = new RegisterEntities();
 
             entrada.bitAttending = chkAttending.Checked;
